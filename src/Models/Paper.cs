@@ -47,12 +47,12 @@ namespace Paper.Models
         public PageSize PageSize { get; set; } = PageSize.A4;
 
         /// <summary>
-        /// Data and Answer are both marked XmlText, so both are meant as element text for XML
-        /// saving.
+        /// Data and Answer are each marked XmlElement, so each is saved as the text of its own
+        /// element.
         /// </summary>
-        [XmlText]
+        [XmlElement]
         public string Data { get; set; }
-        [XmlText]
+        [XmlElement]
         public string Answer { get; set; }
 
         /// <summary>

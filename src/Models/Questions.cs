@@ -19,19 +19,19 @@ namespace Paper.Models
         /// 题干
         /// </summary>
 
-        [XmlText]
+        [XmlElement]
         public string Question { get; set; } = string.Empty;
         /// <summary>
         /// 答案
         /// </summary>
 
-        [XmlText]
+        [XmlElement]
         public string Answer { get; set; } = string.Empty;
         /// <summary>
         /// 详情
         /// </summary>
 
-        [XmlText]
+        [XmlElement]
         public string Detial { get; set; } = string.Empty;
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace Paper.Models
         /// 简要解析
         /// </summary>
 
-        [XmlText]
+        [XmlElement]
         public string BriefSummary { get; set; } = string.Empty;
         /// <summary>
         /// 问题类型的名字

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 using System.Reflection;
+using System.Xml.Serialization;
 using Chloe.Annotations;
 using Paper.Models;
 using Xunit;
@@ -81,6 +83,32 @@ namespace Paper.Tests
             Assert.True(Mapped(typeof(Models.Paper), nameof(Models.Paper.Ids)));
             Assert.False(Mapped(typeof(Models.Paper), nameof(Models.Paper.QuestionIds)));
             Assert.False(Mapped(typeof(Questions), nameof(Questions.Score)));
+        }
+
+        [Fact]
+        public void PaperAndQuestionSaveAsXml()
+        {
+            var paper = new Models.Paper { Data = "<p>题目</p>", Answer = "<p>答案</p>", PageSize = PageSize.B5, QuestionIds = new List<int> { 3, 7 } };
+            paper.SetIds();
+            var loaded = RoundTrip(paper);
+            Assert.Equal(paper.Data, loaded.Data);
+            Assert.Equal(paper.Answer, loaded.Answer);
+            Assert.Equal("3,7", loaded.Ids);
+            Assert.Equal(new[] { 3, 7 }, loaded.QuestionIds);
+            Assert.Equal(PageSize.B5, loaded.PageSize);
+
+            var question = new Questions { Question = "q", Answer = "a", Detial = "d", BriefSummary = "b", Score = 5 };
+            var back = RoundTrip(question);
+            Assert.Equal(new[] { "q", "a", "d", "b" }, new[] { back.Question, back.Answer, back.Detial, back.BriefSummary });
+            Assert.Equal(0, back.Score);
+        }
+
+        static T RoundTrip<T>(T value)
+        {
+            var serializer = new XmlSerializer(typeof(T));
+            var writer = new StringWriter();
+            serializer.Serialize(writer, value);
+            return (T)serializer.Deserialize(new StringReader(writer.ToString()));
         }
     }
 }
