@@ -89,7 +89,7 @@ namespace Paper.Models
                           .Replace("&nbsp;", "");
                     // At 100 characters or more, the first 100 are kept and "..." is added. So a
                     // text of exactly 100 characters still gets "...".
-                    return $"{(q.Length >= 100 ? q.Substring(0, 100) + "..." : q)}";
+                    return q.Length >= 100 ? q.Substring(0, 100) + "..." : q;
                 }
                 else
                 {
